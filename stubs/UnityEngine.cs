@@ -8,7 +8,7 @@ namespace UnityEngine;
 public class SerializeFieldAttribute : Attribute { }
 public struct Vector2 { }
 public enum KeyCode { Mouse0 }
-public enum CursorLockMode { None, Locked }
+public enum CursorLockMode { Locked }
 public static class Cursor { public static CursorLockMode lockState; }
 public static class Time { public static float deltaTime = 0.02f; }
 public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
@@ -29,6 +29,7 @@ public record struct Vector3(float x, float y, float z)
     public static Vector3 operator -(Vector3 a, Vector3 b) => a + -1 * b;
     public static Vector3 operator *(float d, Vector3 a) => new(d * a.x, d * a.y, d * a.z);
     public static Vector3 operator *(Vector3 a, float d) => d * a;
+    public Vector3 normalized => this * (1 / MathF.Sqrt(x * x + y * y + z * z));
     public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 }
 
@@ -40,9 +41,7 @@ public class Object
     public static void Destroy(GameObject obj) => scene.Remove(obj);
     public static Transform Instantiate(Transform original, Vector3 position, Quaternion rotation)
     {
-        var copy = (GameObject)original.gameObject.MemberwiseClone();
-        copy.components = [.. original.gameObject.components.Select(component => (Component)component.MemberwiseClone())];
-        copy.components.ForEach(component => component.gameObject = copy);
+        var copy = new GameObject(original.gameObject.name, [.. original.gameObject.components.Skip(1).Select(component => component.GetType())]);
         (copy.transform.position, copy.transform.rotation) = (position, rotation);
         scene.Add(copy);
         return copy.transform;

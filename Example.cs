@@ -18,6 +18,7 @@ static class Example
         Object.scene.AddRange([player, target]);
         Object.scene.ForEach(live => Send(live, "Start"));
         Input.axes["Vertical"] = Input.axes["Mouse X"] = 1;
+        Input.axes["Mouse Y"] = 40;
         for (int frame = 0; frame < 2; frame++)
         {
             Input.pressed = KeyCode.Mouse0;

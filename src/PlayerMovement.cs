@@ -33,7 +33,7 @@ public class PlayerMovement : MonoBehaviour
         // air; diagonal input is not normalised.
         camF.y = 0f;
         camR.y = 0f;
-        Vector3 f = v * camF;
+        Vector3 f = v * camF.normalized;
         Vector3 r = h * camR;
         Vector3 fr = f + r;
 

@@ -53,7 +53,8 @@ public class PlayerMovement : MonoBehaviour
         // Pitch limited to ±75 degrees so the view cannot flip over the top.
         xRotation = Mathf.Clamp(xRotation, -75f, 75f);
 
-        // Whole body takes pitch and yaw, so camera-forward follows both.
-        transform.rotation = Quaternion.Euler(xRotation, yRotation, 0);
+        // The body takes yaw alone; the camera takes pitch and yaw.
+        transform.rotation = Quaternion.Euler(0, yRotation, 0);
+        cam.rotation = Quaternion.Euler(xRotation, yRotation, 0);
     }
 }

@@ -52,6 +52,7 @@ public class GameObject : Object
 {
     public string name, tag;
     public List<Component> components;
+    public List<GameObject> children = [];
     public Transform transform => (Transform)components[0];
     public GameObject(string name, params Type[] components)
     {
@@ -66,7 +67,7 @@ public class Component : Object
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
     public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
-    public T GetComponentInChildren<T>() => GetComponent<T>();
+    public T GetComponentInChildren<T>() => gameObject.children.SelectMany(child => child.components).OfType<T>().FirstOrDefault();
     public bool CompareTag(string tag) => gameObject.tag == tag;
 }
 
@@ -74,14 +75,9 @@ public class Transform : Component
 {
     public Vector3 position;
     public Quaternion rotation;
-    public Vector3 forward => Rotate(new(0, 0, 1));
-    public Vector3 right => Rotate(new(1, 0, 0));
-    Vector3 Rotate(System.Numerics.Vector3 axis)
-    {
-        var radians = rotation.eulerAngles * (MathF.PI / 180);
-        var turned = System.Numerics.Vector3.Transform(axis, System.Numerics.Quaternion.CreateFromYawPitchRoll(radians.y, radians.x, radians.z));
-        return new(turned.X, turned.Y, turned.Z);
-    }
+    Vector3 radians => rotation.eulerAngles * (MathF.PI / 180);
+    public Vector3 forward => new(MathF.Sin(radians.y) * MathF.Cos(radians.x), -MathF.Sin(radians.x), MathF.Cos(radians.y) * MathF.Cos(radians.x));
+    public Vector3 right => new(MathF.Cos(radians.y), 0, -MathF.Sin(radians.y));
 }
 
 public class MonoBehaviour : Component { }

@@ -19,9 +19,8 @@ public class Shoot : MonoBehaviour
             // next line fails.
             Transform newBullet = Instantiate(bullet, bulletSpawnPoint.position, bulletSpawnPoint.rotation);
 
-            Vector3 fw = bulletSpawnPoint.forward;
             // Velocity is set once; afterwards physics alone moves the bullet.
-            newBullet.GetComponent<Rigidbody>().velocity = fw * bulletSpeed;
+            newBullet.GetComponent<Rigidbody>().velocity = bulletSpawnPoint.forward * bulletSpeed;
         }
     }
 }
